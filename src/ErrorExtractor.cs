@@ -23,7 +23,7 @@ namespace SWIFTErrorExtractor
             XLANGPart part = xm["BodySegment"];
             Stream bodyStream = (Stream)part.RetrieveAs(typeof(Stream));
             // StreamReader reads UTF-8 unless a byte-order mark names another encoding.
-            StreamReader reader = new StreamReader(bodyStream);
+            using StreamReader reader = new StreamReader(bodyStream);
             string body = reader.ReadToEnd();
             return body;
         }
