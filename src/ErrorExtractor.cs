@@ -11,7 +11,6 @@ namespace SWIFTErrorExtractor
         public static string GetErrorPartAsString(XLANGMessage xm)
         {
             XLANGPart part = xm["ErrorSegment"];
-            Stream strm = (Stream)part.RetrieveAs(typeof(System.IO.Stream));
             XmlDocument doc  = (XmlDocument)part.RetrieveAs(typeof(XmlDocument));
             string xmlEl = doc.OuterXml.ToString();
 
