@@ -12,9 +12,8 @@ namespace SWIFTErrorExtractor
         {
             XLANGPart part = xm["ErrorSegment"];
             XmlDocument doc  = (XmlDocument)part.RetrieveAs(typeof(XmlDocument));
-            string xmlEl = doc.OuterXml.ToString();
 
-            return xmlEl;
+            return doc.OuterXml;
         }
 
         public static string GetBodyPartAsString(XLANGMessage xm)
